@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class InitScript : MonoBehaviour {
+	public static int Gems;
+}
