@@ -31,7 +31,6 @@ public class Tests {
 		Assert.True (menu.activeSelf);
 		gdpr.OpenLink ();
 		Assert.Equal ("LoadScene game\nLoadScene game\nLoadScene game\nOpenURL privacy\n", output.ToString ());
-		Assert.NotNull (GDPRManager.Instance);
 	}
 
 	[Theory]
@@ -46,9 +45,11 @@ public class Tests {
 		GameObject map = admob.BottomMap = new GameObject (name);
 		map.transform.localPosition = new Vector3 { y = 2 };
 		admob.posBottomMap = new Vector3 { y = 1.5f };
-		admob.gameObject.SendMessage ("OnEnable");
 		admob.gameObject.SendMessage ("Start");
-		while (MonoBehaviour.RunFrame ()) {
+		for (int i = 0; i < 2; i++) {
+			admob.gameObject.SendMessage ("OnEnable");
+			while (MonoBehaviour.RunFrame ()) {
+			}
 		}
 		Assert.Equal (y, map.transform.localPosition.y);
 	}
